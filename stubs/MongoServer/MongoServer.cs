@@ -61,9 +61,10 @@ public static class MongoServer
                 BsonDocument command = null;
                 List<BsonDocument> documents = new List<BsonDocument>();
                 // OP_QUERY: flags, collection name, numberToSkip, numberToReturn, command
-                int position = opCode == 2004 ? Array.IndexOf(body, (byte)0, 4) + 9 : 4;
+                int position = 4;
                 if (opCode == 2004)
                 {
+                    position = Array.IndexOf(body, (byte)0, position) + 9;
                     command = Document(body, ref position);
                 }
                 // OP_MSG: flags, then sections of kind 0 (command) or 1 (size, identifier, documents)
