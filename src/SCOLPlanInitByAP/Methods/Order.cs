@@ -17,13 +17,11 @@ namespace ISKOLInt.Methods
         public static IResponseOrder Write(IOrderMongo args)
         {
             bool Successfull = false;
-            OrderMongo order = (OrderMongo)args;
-            Write<OrderMongo> Write = new Write<OrderMongo>();
-            if (Write.InSert(order) == null)
+            if (new Write<OrderMongo>().InSert((OrderMongo)args) == null)
             {
                 Successfull = true;
 
-            };
+            }
             return new ResponseOrder()
             {
                 Successfull = Successfull
