@@ -11,10 +11,10 @@ namespace ISKOLInt.Models
     /// </summary>
     public class OrderMongo : IOrderMongo
     {
-        [BsonRepresentation(BsonType.ObjectId)]
         /// <summary>
         /// id как он есть для монога
         /// </summary>
+        [BsonRepresentation(BsonType.ObjectId)]
         public string _id { get; set; }
         /// <summary>
         /// перекодировка
